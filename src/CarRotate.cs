@@ -20,7 +20,7 @@ public class CarRotate : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        time += (float)(Time.deltaTime * 1.0);
+        time += Time.deltaTime;
 
         if (time >= timeDelay)
         {

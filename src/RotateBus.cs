@@ -12,6 +12,6 @@ public class RotateBus : MonoBehaviour
     void Update()
     {
         // Spins about the local z axis at 90 degrees per second, independent of frame rate.
-        transform.Rotate(0.0f, 0.0f, 1f * Time.deltaTime *90f);
+        transform.Rotate(0.0f, 0.0f, Time.deltaTime * 90f);
     }
 }

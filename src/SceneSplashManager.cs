@@ -18,7 +18,7 @@ public class SceneSplashManager : MonoBehaviour
     void Update()
     {
         Debug.Log("Hello");
-        time += (float)(Time.deltaTime * 1.0);
+        time += Time.deltaTime;
 
         // Counts once per second; the scene loads when count reaches 6, roughly seven seconds
         // after start.

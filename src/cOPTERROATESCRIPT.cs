@@ -14,6 +14,6 @@ public class cOPTERROATESCRIPT : MonoBehaviour
     void Update()
     {
         // One full turn per second about the local y axis, scaled by frame time.
-        transform.Rotate(0.0f, 1f * Time.deltaTime * 360f, 0.0f);
+        transform.Rotate(0.0f, Time.deltaTime * 360f, 0.0f);
     }
 }

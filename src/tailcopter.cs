@@ -14,6 +14,6 @@ public class tailcopter : MonoBehaviour
     void Update()
     {
         // Two full turns per second about the local z axis, twice the main rotor's rate.
-        transform.Rotate(0.0f, 0.0f, (1 * Time.deltaTime) * 360 * 2f);
+        transform.Rotate(0.0f, 0.0f, Time.deltaTime * 360 * 2f);
     }
 }
