@@ -27,8 +27,7 @@ public class CarRotate : MonoBehaviour
             transform.Rotate(0.0f, 1.0f, 0.0f);
             // Sine of one degree in radians, about 0.01745; times 1.25 each step gives about
             // 0.0218 units forward.
-            float num = (float)System.Math.Sin(0.017453292519943295);
-            transform.position = transform.position + transform.forward * num * 1.25f;
+            transform.position = transform.position + transform.forward * (float)System.Math.Sin(0.017453292519943295) * 1.25f;
             time = 0.0f;
         }
     }
