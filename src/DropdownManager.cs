@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class DropdownManager : MonoBehaviour
 {
     public Dropdown dropdown;
-    private string mystring;
+    private string selectedOption;
 
     public GameObject MidAir;
     public GameObject GroundPlane;
@@ -24,11 +24,11 @@ public class DropdownManager : MonoBehaviour
     {
         // Reads the visible option text, so these strings must match the dropdown labels exactly;
         // any other label leaves objects unchanged.
-        mystring = dropdown.options[dropdown.value].text;
+        selectedOption = dropdown.options[dropdown.value].text;
 
         // Mid Air and Ground Plane each enable one stage with its positioner or plane finder and
         // disable the other pair.
-        if (mystring == "Mid Air")
+        if (selectedOption == "Mid Air")
         {
             MidAir.SetActive(true);
             GroundPlane.SetActive(false);
@@ -36,7 +36,7 @@ public class DropdownManager : MonoBehaviour
             PlanefINDER.SetActive(false);
         }
 
-        else if (mystring == "Ground Plane")
+        else if (selectedOption == "Ground Plane")
         {
             Debug.Log("Ground Plane");
             MidAir.SetActive(false);

@@ -5,17 +5,17 @@ using Vuforia;
 /* This script is for road, air and water based environment*/
 public class Virtual_Button_Script : MonoBehaviour
 {
-    VirtualButtonBehaviour[] vrb;
+    VirtualButtonBehaviour[] virtualButtons;
     void Start()
     {
         // Only virtual buttons on this object or its children at Start get handlers; buttons added
         // later are not registered.
-        vrb = GetComponentsInChildren<VirtualButtonBehaviour>();
+        virtualButtons = GetComponentsInChildren<VirtualButtonBehaviour>();
 
-        for (int i = 0; i < vrb.Length; i++)
+        for (int i = 0; i < virtualButtons.Length; i++)
         {
-            vrb[i].RegisterOnButtonPressed( OnButtonPressed );
-            vrb[i].RegisterOnButtonReleased( OnButtonReleased );
+            virtualButtons[i].RegisterOnButtonPressed( OnButtonPressed );
+            virtualButtons[i].RegisterOnButtonReleased( OnButtonReleased );
 
         }
     }
